@@ -1,0 +1,7 @@
+using Microsoft.AspNetCore.Components;
+
+namespace FarmApp.Components.Layouts.Empty;
+
+public partial class EmptyLayout : LayoutComponentBase
+{
+}
