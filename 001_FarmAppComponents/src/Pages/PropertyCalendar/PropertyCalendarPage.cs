@@ -1,11 +1,7 @@
-using BlazorComponentHeap.Contract;
-using BlazorComponentHeap.Extensions;
-using BlazorComponentHeap.Models;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Authorization;
 using FarmApp.Components.Attributes;
-using FarmApp.Components.Layouts.Stead;
 using FarmApp.Components.Pages.PropertyCalendar.Calendar;
 using Microsoft.AspNetCore.Components.Rendering;
 using FarmApp.ViewModels.Properties;
@@ -27,7 +23,7 @@ namespace FarmApp.Components.Pages.PropertyCalendar
         __builder.OpenComponent<Pages.PropertyCalendar.Calendar.CalendarComponent>(4);
         // The property is looked up again on every render. An unknown id gives the calendar an
         // empty model instead of null.
-        __builder.AddComponentParameter(5, "PropertyPreview", RuntimeHelpers.TypeCheck<ViewModels.Properties.PropertyPreviewModel>(StateService.GetPropertyPreview(PropertyId) ?? new ViewModels.Properties.PropertyPreviewModel()));
+        __builder.AddComponentParameter(5, "PropertyPreview", RuntimeHelpers.TypeCheck<FarmApp.ViewModels.Properties.PropertyPreviewModel>(StateService.GetPropertyPreview(PropertyId) ?? new FarmApp.ViewModels.Properties.PropertyPreviewModel()));
         __builder.AddComponentParameter(6, "PropertyId", RuntimeHelpers.TypeCheck<System.String>(PropertyId));
         __builder.AddComponentParameter(7, "Date", RuntimeHelpers.TypeCheck<System.DateTime>(Date));
         __builder.CloseComponent();

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Authorization;
 using FarmApp.Components.Attributes;
-using FarmApp.Components.Layouts.Stead;
 
 namespace FarmApp.Components.Pages.PropertyCalendar;
 

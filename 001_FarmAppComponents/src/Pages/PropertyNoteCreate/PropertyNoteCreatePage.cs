@@ -1,16 +1,10 @@
-using BlazorComponentHeap.Contract;
-using BlazorComponentHeap.Extensions;
-using BlazorComponentHeap.Models;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Authorization;
 using FarmApp.Components.Attributes;
-using FarmApp.Components.Components.Buttons.ActionButton;
 using FarmApp.Components.Components.Header;
 using FarmApp.Components.Components.Input;
 using FarmApp.Components.Components.TextArea;
-using FarmApp.Components.Layouts.Authorized;
-using FarmApp.Shared.Contract;
 using FarmApp.Services.Providers;
 using FarmApp.Services.Services.Interfaces;
 using FarmApp.ViewModels.PropertyNotes;

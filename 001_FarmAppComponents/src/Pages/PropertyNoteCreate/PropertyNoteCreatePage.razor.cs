@@ -1,8 +1,6 @@
-using BlazorComponentHeap.Contract;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Authorization;
 using FarmApp.Components.Attributes;
-using FarmApp.Components.Layouts.Authorized;
 using FarmApp.Services.Providers;
 using FarmApp.Services.Services.Interfaces;
 using FarmApp.ViewModels.PropertyNotes;

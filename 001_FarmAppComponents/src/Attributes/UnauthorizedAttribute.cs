@@ -1,0 +1,6 @@
+namespace FarmApp.Components.Attributes;
+
+[AttributeUsage(AttributeTargets.Class)]
+public class UnauthorizedAttribute : Attribute
+{
+}

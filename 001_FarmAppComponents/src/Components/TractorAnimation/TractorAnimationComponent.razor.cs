@@ -1,0 +1,8 @@
+using Microsoft.AspNetCore.Components;
+
+namespace FarmApp.Components.Components.TractorAnimation;
+
+public partial class TractorAnimationComponent : ComponentBase
+{
+    [Parameter] public string Width { get; set; } = "100%";
+}

@@ -1,0 +1,6 @@
+namespace FarmApp.ViewModels.Payments;
+
+public class PaymentOrderModel
+{
+    public string ProductId { get; set; } = string.Empty;
+}

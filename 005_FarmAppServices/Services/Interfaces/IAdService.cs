@@ -1,0 +1,6 @@
+namespace FarmApp.Services.Services.Interfaces;
+
+public interface IAdService
+{
+    Task<bool> ShowAdAsync();
+}

@@ -1,0 +1,3 @@
+namespace FarmApp.Services.Services.Interfaces;
+
+public record NavigationEntry(string Route, Dictionary<string, object> Parameters);
