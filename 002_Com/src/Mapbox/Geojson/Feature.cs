@@ -56,5 +56,20 @@ namespace Mapbox.Geojson {
 			} finally {
 			}
 		}
+
+		[Register ("getNumberProperty", "(Ljava/lang/String;)Ljava/lang/Number;", "")]
+		public unsafe global::Java.Lang.Number GetNumberProperty (string key)
+		{
+			const string __id = "getNumberProperty.(Ljava/lang/String;)Ljava/lang/Number;";
+			IntPtr native_key = JNIEnv.NewString (key);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (native_key);
+				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Java.Lang.Number> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_key);
+			}
+		}
 	}
 }

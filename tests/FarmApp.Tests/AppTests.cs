@@ -1,0 +1,207 @@
+extern alias FarmApi;
+using System.Collections.Concurrent;
+using System.Text.RegularExpressions;
+using Bunit;
+using Bunit.Rendering;
+using FarmApp.Services.Services.Interfaces;
+using Microsoft.AspNetCore.Components.Web;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+
+namespace FarmApp.Tests;
+
+public class Stub : WebApplicationFactory<FarmApi::Program>, ILoggerProvider, ILogger
+{
+    public const string Owner = "380501112233", Password = "secret";
+    private readonly ConcurrentQueue<string> _log = new();
+    private readonly string _data = Path.GetTempFileName();
+
+    public string CodeFor(string phone) =>
+        _log.Select(m => Regex.Match(m, $@"SMS to {phone}: FarmApp code (\d+)")).Last(m => m.Success).Groups[1].Value;
+
+    public void AddAccount(string phone) =>
+        Services.GetRequiredService<FarmApi::Store>().Accounts[phone] = new FarmApi::Account { Password = Password, Confirmed = true };
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder)
+    {
+        File.WriteAllText(_data, $$"""
+            { "products": [ { "id": "month", "name": "Місяць", "price": 99, "durationCount": 1, "duration": "міс." },
+                            { "id": "year", "name": "Рік", "price": 990, "durationCount": 12, "duration": "міс." } ],
+              "properties": [ { "ownerPhoneNumber": "{{Owner}}", "id": "f1", "name": "Поле біля річки",
+                "notes": [ { "id": "n1", "date": "{{DateTime.Today:yyyy-MM-dd}}", "header": "Посів", "text": "5 га" } ] } ] }
+            """);
+        builder.UseSetting("data", _data).ConfigureLogging(l => l.AddProvider(this));
+    }
+
+    ILogger ILoggerProvider.CreateLogger(string categoryName) => this;
+    IDisposable? ILogger.BeginScope<TState>(TState state) => null;
+    bool ILogger.IsEnabled(LogLevel logLevel) => true;
+    void ILogger.Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception? exception, Func<TState, Exception?, string> formatter) =>
+        _log.Enqueue(formatter(state, exception));
+}
+
+public class AppTests : BunitContext, IClassFixture<Stub>
+{
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
+    private readonly Stub _stub;
+    private readonly IRenderedComponent<ContainerFragment> _app;
+
+    public AppTests(Stub stub)
+    {
+        _stub = stub;
+        JSInterop.Mode = JSRuntimeMode.Loose;
+        Services.AddFarmApp(_ => stub.CreateClient());
+        _app = Render(b =>
+        {
+            b.OpenComponent<HeadOutlet>(0);
+            b.CloseComponent();
+            b.OpenComponent<Root>(1);
+            b.CloseComponent();
+        });
+    }
+
+    private INavigationService Navigation => Services.GetRequiredService<INavigationService>();
+
+    private void See(string text) => _app.WaitForAssertion(() => Assert.Contains(text, _app.Markup), Wait);
+
+    private void SeeMain() => _app.WaitForAssertion(() =>
+    {
+        Assert.Equal("main", Navigation.Current!.Route);
+        Assert.NotNull(_app.Find(".main-container"));
+        Assert.Empty(_app.FindAll(".main-container .loader"));
+    }, Wait);
+
+    private void Go(string route) => _app.InvokeAsync(() => Navigation.NavigateTo(route)).Wait();
+
+    private Task Click(string selector, string text = "") =>
+        _app.FindAll(selector).Last(e => e.TextContent.Contains(text)).ClickAsync(new MouseEventArgs());
+
+    private Task Tab(int index) => _app.FindAll(".tab-container")[index].ClickAsync(new MouseEventArgs());
+
+    private void Type(string label, string value) =>
+        _app.FindAll(".farm-input-container").Single(e => e.QuerySelector("label")!.TextContent == label).QuerySelector("input")!.Input(value);
+
+    private async Task SignInAsync(string phone, string password)
+    {
+        Type("Номер телефону", phone);
+        Type("Пароль", password);
+        await Click("button", "Увійти");
+        SeeMain();
+    }
+
+    [Fact]
+    public async Task WelcomeStartsSignInAndGuestGetsAdPromptFailureAndSignInForSubscription()
+    {
+        Assert.Equal("#ffffff", _app.Find("meta[name=theme-color]").GetAttribute("content"));
+        await Click("button", "Почати");
+        See("Вхід до вашого аккаунту");
+
+        Go(string.Empty);
+        await Click("button", "Увійти як гість");
+
+        Assert.NotNull(_app.Find(".tab-layout-container .main-container .loader"));
+        Assert.NotNull(_app.Find(".tab-panel-container"));
+        See("Переглянути рекламу");
+        await Click(".ad-prompt-container .button");
+        See("Не вдалося завантажити рекламу");
+
+        await Tab(1);
+        See("Вхід до вашого аккаунту");
+        Assert.Equal(["main", "sign-in"], Navigation.History.Select(e => e.Route));
+        Assert.Empty(_app.FindAll(".tab-panel-container"));
+    }
+
+    [Fact]
+    public async Task SignUpWithLoggedCodeOpensGuideThenMain()
+    {
+        await Click("button", "Почати");
+        await Click("a", "Реєстрація");
+        await Click("a", "умови використання");
+        See("Правила використання");
+        await Click(".header-back");
+        await Click("a", "політики конфіденційності");
+        await Click(".header-back");
+
+        Type("Номер телефону", "380990000001");
+        Type("Пароль", Stub.Password);
+        _app.Find(".sign-up-checkbox").Change(true);
+        await Click("button", "Зареєструватися");
+        See("Підтвердження номера телефона");
+        _app.WaitForAssertion(() => Assert.InRange(int.Parse(_app.Find(".confirm-phone-counter").TextContent), 100, 119), Wait);
+
+        Type("Код підтвердження", _stub.CodeFor("380990000001"));
+        await Click("button", "Відправити код");
+        See("Як почати");
+        await Click("button", "Почати роботу");
+        SeeMain();
+        Assert.Single(Navigation.History);
+
+        Go("sign-in");
+        Assert.Equal("main", Navigation.Current!.Route);
+        Assert.DoesNotContain("Вхід до вашого аккаунту", _app.Markup);
+    }
+
+    [Fact]
+    public async Task SignedInUserSeesPropertyWhoseCalendarOpensNoteReadOnly()
+    {
+        _stub.AddAccount(Stub.Owner);
+        await Click("button", "Почати");
+        await SignInAsync(Stub.Owner, Stub.Password);
+        See("Поле біля річки");
+
+        await Click(".map-property", "Поле біля річки");
+        See("calendar-note");
+        await Click(".calendar-note", "Посів");
+        See("Запис");
+        Assert.All(_app.FindAll(".farm-input-container input, .farm-input-container textarea"), e => Assert.True(e.HasAttribute("readonly")));
+        Assert.Empty(_app.FindAll(".action-button"));
+
+        await Click(".header-back");
+        Assert.Equal("property-calendar", Navigation.Current!.Route);
+        See("calendar-note");
+    }
+
+    [Fact]
+    public async Task SubscriptionListsCatalogBuysPendingOrderAndShowsCancelled()
+    {
+        _stub.AddAccount("380990000003");
+        await Click("button", "Почати");
+        await SignInAsync("380990000003", Stub.Password);
+        await Tab(1);
+        See("Рік");
+        Assert.Contains("Місяць", _app.Markup);
+
+        // The billing stand-in answers unpaid, so the page shows the order when opened again.
+        await Click(".subscribe-button");
+        await Tab(0);
+        await Tab(1);
+        _app.WaitForAssertion(() => Assert.Matches(@"Створено \d{3}", _app.Find(".created-button").TextContent), Wait);
+
+        // A pending order has no cancel button on the page; it is cancelled through the same service.
+        Assert.True(await Services.GetRequiredService<ISubscriptionService>().CancelAsync());
+        await Tab(0);
+        await Tab(1);
+        See("Відмінено");
+    }
+
+    [Fact]
+    public async Task ForgotPasswordWithLoggedCodeChangesPassword()
+    {
+        _stub.AddAccount("380990000005");
+        await Click("button", "Почати");
+        await Click("a", "Забули пароль?");
+        Type("Номер телефону", "380990000005");
+        await Click("button", "Продовжити");
+        Type("Введіть пароль", "new-secret");
+        Type("Введіть пароль ще раз", "new-secret");
+        await Click("button", "Продовжити");
+        See("Код підтвердження");
+
+        Type("Код підтвердження", _stub.CodeFor("380990000005"));
+        await Click("button", "Відправити код");
+        See("Вхід до вашого аккаунту");
+        await SignInAsync("380990000005", "new-secret");
+    }
+}
