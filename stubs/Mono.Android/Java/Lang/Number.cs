@@ -1,4 +1,4 @@
-// Stand-in for the Android runtime (Mono.Android): Java.Lang.Number, the result of Feature.GetNumberProperty.
+// Stand-in for the Android runtime (Mono.Android): Java.Lang.Number, the base of Double and the result of Feature.GetNumberProperty.
 using System;
 using Android.Runtime;
 

@@ -1,4 +1,4 @@
-// Stand-in for the Android runtime (Mono.Android): Java.Lang Object, Throwable, RuntimeException, IllegalArgumentException, Class and Double.
+// Stand-in for the Android runtime (Mono.Android): Java.Lang Object, Throwable, RuntimeException, IllegalArgumentException, Class and Double (a Number).
 using System;
 using System.Reflection;
 using Android.Runtime;
@@ -65,11 +65,9 @@ namespace Java.Lang {
 	}
 
 	[Register ("java/lang/Double", DoNotGenerateAcw=true)]
-	public sealed class Double : Object {
+	public sealed class Double : Number {
 		internal Double (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public Double (double value) : base (JniHandles.New (value), JniHandleOwnership.TransferLocalRef) { }
-
-		public double DoubleValue () => (double) JniHandles.Get (Handle);
 	}
 }
