@@ -1,44 +1,20 @@
-using System.Collections.Concurrent;
-using System.Text.RegularExpressions;
 using Device;
 using FarmApp.Services.Providers;
 using FarmApp.Services.Services;
+using FarmApp.Tests;
 using FarmApp.ViewModels.Accounts;
 using FarmApp.ViewModels.Payments;
 using FarmApp.ViewModels.PropertyNotes;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Mvc.Testing;
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Logging;
 
 namespace FarmApp.Services.Tests;
 
-public class Api : WebApplicationFactory<Program>, ILoggerProvider, ILogger
+public class Api() : StubApi($$"""
+    { "products": [ { "id": "p1", "name": "Місяць", "price": 99, "durationCount": 1, "duration": "міс." } ],
+      "properties": [ { "ownerPhoneNumber": "{{Owner}}", "id": "f1", "name": "Поле",
+        "notes": [ { "id": "n1", "date": "2026-05-01", "header": "Посів", "text": "" } ] } ] }
+    """)
 {
     public const string Owner = "+380500000004";
-    private readonly ConcurrentQueue<string> _log = new();
-    private readonly string _data = Path.GetTempFileName();
-
-    public Store Store => Services.GetRequiredService<Store>();
-
-    public string CodeFor(string phone) =>
-        _log.Select(m => Regex.Match(m, $@"SMS to {Regex.Escape(phone)}: FarmApp code (\d+)")).Last(m => m.Success).Groups[1].Value;
-
-    protected override void ConfigureWebHost(IWebHostBuilder builder)
-    {
-        File.WriteAllText(_data, $$"""
-            { "products": [ { "id": "p1", "name": "Місяць", "price": 99, "durationCount": 1, "duration": "міс." } ],
-              "properties": [ { "ownerPhoneNumber": "{{Owner}}", "id": "f1", "name": "Поле",
-                "notes": [ { "id": "n1", "date": "2026-05-01", "header": "Посів", "text": "" } ] } ] }
-            """);
-        builder.UseSetting("data", _data).ConfigureLogging(l => l.AddProvider(this));
-    }
-
-    ILogger ILoggerProvider.CreateLogger(string categoryName) => this;
-    IDisposable? ILogger.BeginScope<TState>(TState state) => null;
-    bool ILogger.IsEnabled(LogLevel logLevel) => true;
-    void ILogger.Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception? exception, Func<TState, Exception?, string> formatter) =>
-        _log.Enqueue(formatter(state, exception));
 }
 
 public class BackendTests(Api api) : IClassFixture<Api>

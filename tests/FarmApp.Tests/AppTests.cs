@@ -1,45 +1,22 @@
 extern alias FarmApi;
-using System.Collections.Concurrent;
-using System.Text.RegularExpressions;
 using Bunit;
 using Bunit.Rendering;
 using FarmApp.Services.Services.Interfaces;
 using Microsoft.AspNetCore.Components.Web;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Logging;
 
 namespace FarmApp.Tests;
 
-public class Stub : WebApplicationFactory<FarmApi::Program>, ILoggerProvider, ILogger
+public class Stub() : StubApi($$"""
+    { "products": [ { "id": "month", "name": "Місяць", "price": 99, "durationCount": 1, "duration": "міс." },
+                    { "id": "year", "name": "Рік", "price": 990, "durationCount": 12, "duration": "міс." } ],
+      "properties": [ { "ownerPhoneNumber": "{{Owner}}", "id": "f1", "name": "Поле біля річки",
+        "notes": [ { "id": "n1", "date": "{{DateTime.Today:yyyy-MM-dd}}", "header": "Посів", "text": "5 га" } ] } ] }
+    """)
 {
     public const string Owner = "380501112233", Password = "secret";
-    private readonly ConcurrentQueue<string> _log = new();
-    private readonly string _data = Path.GetTempFileName();
 
-    public string CodeFor(string phone) =>
-        _log.Select(m => Regex.Match(m, $@"SMS to {phone}: FarmApp code (\d+)")).Last(m => m.Success).Groups[1].Value;
-
-    public void AddAccount(string phone) =>
-        Services.GetRequiredService<FarmApi::Store>().Accounts[phone] = new FarmApi::Account { Password = Password, Confirmed = true };
-
-    protected override void ConfigureWebHost(IWebHostBuilder builder)
-    {
-        File.WriteAllText(_data, $$"""
-            { "products": [ { "id": "month", "name": "Місяць", "price": 99, "durationCount": 1, "duration": "міс." },
-                            { "id": "year", "name": "Рік", "price": 990, "durationCount": 12, "duration": "міс." } ],
-              "properties": [ { "ownerPhoneNumber": "{{Owner}}", "id": "f1", "name": "Поле біля річки",
-                "notes": [ { "id": "n1", "date": "{{DateTime.Today:yyyy-MM-dd}}", "header": "Посів", "text": "5 га" } ] } ] }
-            """);
-        builder.UseSetting("data", _data).ConfigureLogging(l => l.AddProvider(this));
-    }
-
-    ILogger ILoggerProvider.CreateLogger(string categoryName) => this;
-    IDisposable? ILogger.BeginScope<TState>(TState state) => null;
-    bool ILogger.IsEnabled(LogLevel logLevel) => true;
-    void ILogger.Log<TState>(LogLevel logLevel, EventId eventId, TState state, Exception? exception, Func<TState, Exception?, string> formatter) =>
-        _log.Enqueue(formatter(state, exception));
+    public void AddAccount(string phone) => Store.Accounts[phone] = new FarmApi::Account { Password = Password, Confirmed = true };
 }
 
 public class AppTests : BunitContext, IClassFixture<Stub>
