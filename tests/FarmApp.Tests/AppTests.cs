@@ -1,7 +1,9 @@
 extern alias FarmApi;
 using Bunit;
 using Bunit.Rendering;
+using FarmApp.Services.Providers.Interfaces;
 using FarmApp.Services.Services.Interfaces;
+using FarmApp.ViewModels.Payments;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -11,12 +13,17 @@ public class Stub() : StubApi($$"""
     { "products": [ { "id": "month", "name": "Місяць", "price": 99, "durationCount": 1, "duration": "міс." },
                     { "id": "year", "name": "Рік", "price": 990, "durationCount": 12, "duration": "міс." } ],
       "properties": [ { "ownerPhoneNumber": "{{Owner}}", "id": "f1", "name": "Поле біля річки",
-        "notes": [ { "id": "n1", "date": "{{DateTime.Today:yyyy-MM-dd}}", "header": "Посів", "text": "5 га" } ] } ] }
+        "notes": [ { "id": "n1", "date": "{{DateTime.Today:yyyy-MM-dd}}", "header": "Посів", "text": "5 га" } ] },
+        { "ownerPhoneNumber": "{{Subscriber}}", "id": "f2", "name": "Город", "notes": [] } ] }
     """)
 {
-    public const string Owner = "380501112233", Password = "secret";
+    public const string Owner = "380501112233", Subscriber = "380501112244", Password = "secret";
 
     public void AddAccount(string phone) => Store.Accounts[phone] = new FarmApi::Account { Password = Password, Confirmed = true };
+
+    // Only a test makes a subscription active; nothing in the app or the stand-ins does.
+    public void Subscribe(string phone) =>
+        Store.Subscriptions[phone] = new SubscriptionModel { ProductId = "month", Status = SubscriptionStatus.Active, Created = DateTime.Today.AddDays(-3) };
 }
 
 public class AppTests : BunitContext, IClassFixture<Stub>
@@ -58,7 +65,10 @@ public class AppTests : BunitContext, IClassFixture<Stub>
     private Task Tab(int index) => _app.FindAll(".tab-container")[index].ClickAsync(new MouseEventArgs());
 
     private void Type(string label, string value) =>
-        _app.FindAll(".farm-input-container").Single(e => e.QuerySelector("label")!.TextContent == label).QuerySelector("input")!.Input(value);
+        _app.FindAll(".farm-input-container").Single(e => e.QuerySelector("label")!.TextContent == label).QuerySelector("input, textarea")!.Input(value);
+
+    private void SeeReadOnly(bool readOnly) => _app.WaitForAssertion(() =>
+        Assert.All(_app.FindAll(".farm-input-container input, .farm-input-container textarea"), e => Assert.Equal(readOnly, e.HasAttribute("readonly"))), Wait);
 
     private async Task SignInAsync(string phone, string password)
     {
@@ -132,7 +142,7 @@ public class AppTests : BunitContext, IClassFixture<Stub>
         See("calendar-note");
         await Click(".calendar-note", "Посів");
         See("Запис");
-        Assert.All(_app.FindAll(".farm-input-container input, .farm-input-container textarea"), e => Assert.True(e.HasAttribute("readonly")));
+        SeeReadOnly(true);
         Assert.Empty(_app.FindAll(".action-button"));
 
         await Click(".header-back");
@@ -141,7 +151,76 @@ public class AppTests : BunitContext, IClassFixture<Stub>
     }
 
     [Fact]
-    public async Task SubscriptionListsCatalogBuysPendingOrderAndShowsCancelled()
+    public async Task SubscriberCreatesNoteOnEmptyDayEditsItAndCloseSendsNothing()
+    {
+        _stub.AddAccount(Stub.Subscriber);
+        _stub.Subscribe(Stub.Subscriber);
+        await Click("button", "Почати");
+        await SignInAsync(Stub.Subscriber, Stub.Password);
+        await Click(".map-property", "Город");
+        See("calendar-week");
+        await _app.FindAll(".calendar-day:not(.other-day)")[0].ClickAsync(new MouseEventArgs());
+        See("Запис");
+        Assert.Empty(_app.FindAll(".action-button.close"));
+        Type("Назва", "Полив");
+        Type("Замітка", "вранці");
+        await Click(".action-button");
+
+        _app.WaitForAssertion(() => Assert.Contains("Полив", _app.FindAll(".calendar-day:not(.other-day)")[0].TextContent), Wait);
+        var note = Assert.Single(_stub.Store.Data.Properties.Single(p => p.Id == "f2").Notes);
+        Assert.Equal((new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), "Полив", "вранці"), (note.Date, note.Header, note.Text));
+
+        await Click(".calendar-note", "Полив");
+        SeeReadOnly(true);
+        Assert.NotNull(_app.Find(".action-button.read-mode:not(.close)"));
+        await Click(".action-button:not(.close)");
+        SeeReadOnly(false);
+        Type("Назва", "Полив двічі");
+        await Click(".action-button:not(.close)");
+        See("Полив двічі");
+        Assert.Equal(("property-calendar", "Полив двічі"), (Navigation.Current!.Route, note.Header));
+
+        await Click(".calendar-note", "Полив двічі");
+        await Click(".action-button:not(.close)");
+        SeeReadOnly(false);
+        Type("Назва", "Інше");
+        await Click(".action-button.close");
+        SeeReadOnly(true);
+        Assert.Equal(("property-note-create", "Полив двічі"), (Navigation.Current!.Route, note.Header));
+    }
+
+    [Fact]
+    public async Task SubscriberSeesActiveSubscriptionAndCancelsIt()
+    {
+        _stub.AddAccount("380990000007");
+        _stub.Subscribe("380990000007");
+        await Click("button", "Почати");
+        await SignInAsync("380990000007", Stub.Password);
+        await Tab(1);
+        See("Активовано");
+        Assert.Contains(DateTime.Today.AddDays(-3).ToString("dd.MM.yyyy"), _app.Markup);
+
+        await Click(".cancel-button", "Скасувати");
+        See("Відмінено");
+        Assert.Equal(SubscriptionStatus.Cancelled, _stub.Store.Subscriptions["380990000007"].Status);
+    }
+
+    [Fact]
+    public async Task CompletedPaymentReloadsPageWithPendingOrder()
+    {
+        _stub.AddAccount("380990000009");
+        await Click("button", "Почати");
+        await SignInAsync("380990000009", Stub.Password);
+        await Tab(1);
+        See("Рік");
+
+        ((Device.PaymentProvider)Services.GetRequiredService<IPaymentProvider>()).Result = "complete";
+        await Click(".subscribe-button");
+        _app.WaitForAssertion(() => Assert.Matches(@"Створено \d{3}", _app.Find(".created-button").TextContent), Wait);
+    }
+
+    [Fact]
+    public async Task SubscriptionListsCatalogAndUnpaidBuyShowsPendingOrderWhenReopened()
     {
         _stub.AddAccount("380990000003");
         await Click("button", "Почати");
@@ -152,15 +231,10 @@ public class AppTests : BunitContext, IClassFixture<Stub>
 
         // The billing stand-in answers unpaid, so the page shows the order when opened again.
         await Click(".subscribe-button");
+        Assert.Empty(_app.FindAll(".created-button"));
         await Tab(0);
         await Tab(1);
         _app.WaitForAssertion(() => Assert.Matches(@"Створено \d{3}", _app.Find(".created-button").TextContent), Wait);
-
-        // A pending order has no cancel button on the page; it is cancelled through the same service.
-        Assert.True(await Services.GetRequiredService<ISubscriptionService>().CancelAsync());
-        await Tab(0);
-        await Tab(1);
-        See("Відмінено");
     }
 
     [Fact]
