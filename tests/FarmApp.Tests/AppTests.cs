@@ -206,21 +206,7 @@ public class AppTests : BunitContext, IClassFixture<Stub>
     }
 
     [Fact]
-    public async Task CompletedPaymentReloadsPageWithPendingOrder()
-    {
-        _stub.AddAccount("380990000009");
-        await Click("button", "Почати");
-        await SignInAsync("380990000009", Stub.Password);
-        await Tab(1);
-        See("Рік");
-
-        ((Device.PaymentProvider)Services.GetRequiredService<IPaymentProvider>()).Result = "complete";
-        await Click(".subscribe-button");
-        _app.WaitForAssertion(() => Assert.Matches(@"Створено \d{3}", _app.Find(".created-button").TextContent), Wait);
-    }
-
-    [Fact]
-    public async Task SubscriptionListsCatalogAndUnpaidBuyShowsPendingOrderWhenReopened()
+    public async Task SubscriptionListsCatalogUnpaidBuyShowsOrderWhenReopenedAndCompletedBuyReloadsAtOnce()
     {
         _stub.AddAccount("380990000003");
         await Click("button", "Почати");
@@ -235,6 +221,12 @@ public class AppTests : BunitContext, IClassFixture<Stub>
         await Tab(0);
         await Tab(1);
         _app.WaitForAssertion(() => Assert.Matches(@"Створено \d{3}", _app.Find(".created-button").TextContent), Wait);
+
+        // A completed payment reloads the page at once with the new order.
+        ((Device.PaymentProvider)Services.GetRequiredService<IPaymentProvider>()).Result = "complete";
+        await Click(".subscribe-button");
+        _app.WaitForAssertion(() => Assert.Equal("Місяць", _app.Find(".yellow .subscription-description").TextContent), Wait);
+        Assert.Matches(@"Створено \d{3}", _app.Find(".created-button").TextContent);
     }
 
     [Fact]
