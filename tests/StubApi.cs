@@ -19,6 +19,8 @@ public class StubApi(string data) : WebApplicationFactory<FarmApi::Program>, ILo
     public string CodeFor(string phone) =>
         _log.Select(m => Regex.Match(m, $@"SMS to {Regex.Escape(phone)}: FarmApp code (\d+)")).Last(m => m.Success).Groups[1].Value;
 
+    public int SmsCount(string phone) => _log.Count(m => m.StartsWith($"SMS to {phone}:"));
+
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
         File.WriteAllText(_data, data);

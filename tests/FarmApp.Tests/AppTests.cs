@@ -114,8 +114,9 @@ public class AppTests : BunitContext, IClassFixture<Stub>
         Type("Номер телефону", "380990000001");
         Type("Пароль", Stub.Password);
         _app.Find(".sign-up-checkbox").Change(true);
-        await Click("button", "Зареєструватися");
+        await Task.WhenAll(Click("button", "Зареєструватися"), Click("button", "Зареєструватися"));
         See("Підтвердження номера телефона");
+        Assert.Equal(1, _stub.SmsCount("380990000001"));
         _app.WaitForAssertion(() => Assert.InRange(int.Parse(_app.Find(".confirm-phone-counter").TextContent), 100, 119), Wait);
 
         Type("Код підтвердження", _stub.CodeFor("380990000001"));
@@ -239,8 +240,9 @@ public class AppTests : BunitContext, IClassFixture<Stub>
         await Click("button", "Продовжити");
         Type("Введіть пароль", "new-secret");
         Type("Введіть пароль ще раз", "new-secret");
-        await Click("button", "Продовжити");
+        await Task.WhenAll(Click("button", "Продовжити"), Click("button", "Продовжити"));
         See("Код підтвердження");
+        Assert.Equal(1, _stub.SmsCount("380990000005"));
 
         Type("Код підтвердження", _stub.CodeFor("380990000005"));
         await Click("button", "Відправити код");

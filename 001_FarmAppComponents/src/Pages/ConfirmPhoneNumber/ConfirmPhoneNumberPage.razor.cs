@@ -103,6 +103,11 @@ public partial class ConfirmPhoneNumberPage : ComponentBase, IDisposable
 
     private async Task ConfirmPhoneNumberAsync()
     {
+        if (_isLoading)
+        {
+            return;
+        }
+
         _confirmPhoneNumberRequestModel.PhoneNumber = PhoneNumber;
 
         _isLoading = true;
@@ -133,6 +138,11 @@ public partial class ConfirmPhoneNumberPage : ComponentBase, IDisposable
 
     private async Task ResendCodeAsync()
     {
+        if (_isLoading)
+        {
+            return;
+        }
+
         _isLoading = true;
         StateHasChanged();
         // A resend repeats sign-up with the same phone number and password, and the response gives

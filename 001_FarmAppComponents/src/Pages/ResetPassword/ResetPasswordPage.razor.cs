@@ -99,6 +99,9 @@ namespace FarmApp.Components.Pages.ResetPassword
         /// </summary>
         private async Task OnResetPasswordClickedAsync()
         {
+            if (_isLoading)
+                return;
+
             _resetPasswordRequestModel.PhoneNumber = PhoneNumber;
             _resetPasswordRequestModel.Password = Password;
             _resetPasswordRequestModel.ConfirmPassword = ConfirmPassword;

@@ -41,6 +41,11 @@ namespace FarmApp.Components.Pages.SignIn
         /// </summary>
         private async Task SignInAsync()
         {
+            if (_isLoading)
+            {
+                return;
+            }
+
             _isLoading = true;
             StateHasChanged();
 

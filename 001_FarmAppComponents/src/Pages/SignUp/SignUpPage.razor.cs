@@ -36,9 +36,9 @@ namespace FarmApp.Components.Pages.SignUp
         /// </summary>
         private async Task SignUpAsync()
         {
-            // Without the terms checkbox ticked the click does nothing: no request, no spinner and
-            // no message.
-            if (!_signUpModel.IsAccepted)
+            // Without the terms checkbox ticked, or while a request is still running, the click does
+            // nothing: no request, no spinner and no message.
+            if (!_signUpModel.IsAccepted || _isLoading)
                 return;
 
             _isLoading = true;
@@ -180,8 +180,8 @@ namespace FarmApp.Components.Pages.SignUp
             builder.AddAttribute(61, "class", "sign-up-button");
             builder.AddAttribute(62, Scope);
             builder.OpenComponent<ButtonComponent>(63);
-            // The button stays clickable while loading; the spinner is only an overlay, so a
-            // second click can start a second request.
+            // The button stays clickable while loading; SignUpAsync ignores clicks until the request
+            // ends.
             builder.AddComponentParameter(64, "OnClick", EventCallback.Factory.Create(this, SignUpAsync));
             builder.AddComponentParameter(65, "Name", "Зареєструватися");
             builder.CloseComponent();

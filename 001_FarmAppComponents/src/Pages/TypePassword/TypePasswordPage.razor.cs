@@ -60,6 +60,11 @@ public class TypePasswordPage : ComponentBase
     /// </summary>
     private async Task OnResetClickedAsync()
     {
+        if (_isLoading)
+        {
+            return;
+        }
+
         _forgotPasswordRequestModel.PhoneNumber = PhoneNumber;
         _isLoading = true;
         // Forces a render before the first await, so the loader and the "loading" class appear

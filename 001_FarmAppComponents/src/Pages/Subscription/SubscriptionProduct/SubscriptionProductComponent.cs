@@ -30,7 +30,8 @@ public class SubscriptionProductComponent : ComponentBase, IDisposable
 
     protected override async Task OnInitializedAsync()
     {
-        if (Subscription?.Status is SubscriptionStatus.Pending or SubscriptionStatus.Processing)
+        // Only the subscribed product's card counts down; it alone shows the number and reloads.
+        if (Subscription?.Status is SubscriptionStatus.Pending or SubscriptionStatus.Processing && Subscription.ProductId == Product.Id)
         {
             if (Subscription.LinkLifetime != null)
             {
