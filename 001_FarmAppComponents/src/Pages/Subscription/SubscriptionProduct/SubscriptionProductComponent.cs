@@ -30,7 +30,6 @@ public class SubscriptionProductComponent : ComponentBase, IDisposable
 
     protected override async Task OnInitializedAsync()
     {
-        // Only the subscribed product's card counts down; it alone shows the number and reloads.
         if (Subscription?.Status is SubscriptionStatus.Pending or SubscriptionStatus.Processing && Subscription.ProductId == Product.Id)
         {
             if (Subscription.LinkLifetime != null)
