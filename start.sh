@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build stubs/FarmApi/FarmApi.csproj
-dotnet build 006_FarmApp/FarmApp.csproj
+dotnet build FarmApp/FarmApp.csproj
 trap 'kill 0' EXIT
 dotnet run --no-build --project stubs/FarmApi -- --urls http://127.0.0.1:5080 "$@" &
-dotnet run --no-build --project 006_FarmApp -- --urls http://127.0.0.1:5000
+dotnet run --no-build --project FarmApp -- --urls http://127.0.0.1:5000
