@@ -144,7 +144,8 @@ namespace FarmApp.Components.Pages.SignIn
             builder.AddAttribute(42, "class", "sign-in-button");
             builder.AddAttribute(43, Scope);
             builder.OpenComponent<ButtonComponent>(44);
-            // Clicks are not blocked during loading, so repeated taps each start a sign-in.
+            // The button stays clickable while loading; SignInAsync ignores clicks until the request
+            // ends.
             builder.AddComponentParameter(45, "OnClick", EventCallback.Factory.Create(this, SignInAsync));
             builder.AddComponentParameter(46, "Name", "Увійти");
             builder.CloseComponent();
