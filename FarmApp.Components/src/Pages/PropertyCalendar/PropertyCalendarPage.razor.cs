@@ -14,7 +14,7 @@ public partial class PropertyCalendarPage : ComponentBase
     
     [Inject] private Services.Services.Interfaces.IStateService StateService { get; set; } = null!;
     #endregion
-    #region http
+    #region parameters
     [Parameter] public string PropertyId { get; set; } = string.Empty;
 
     /// <summary>

@@ -78,7 +78,7 @@ namespace FarmApp.Components.Pages.PropertyNoteCreate
         // Lifts the button 5px above the bottom screen offset. For example, Bottom = 34 gives
         // bottom: calc(34px + 5px).
         __builder.AddAttribute(31, "style", $"bottom: calc({ScreenOffsetProvider.Bottom}px + 5px);");
-        __builder.AddAttribute(32, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, SwitchOffCloseMode));
+        __builder.AddAttribute(32, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, SwitchOffEditMode));
         // This is a plain DOM handler string, not a Blazor event, so it runs in the page script
         // without a round trip.
         __builder.AddAttribute(33, "ontouchstart", "onRippleEffectTouchStartListener(event, true)");

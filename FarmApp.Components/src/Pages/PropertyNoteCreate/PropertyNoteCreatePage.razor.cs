@@ -163,7 +163,7 @@ public partial class PropertyNoteCreatePage :
         return OnCreateClickedAsync();
     }
     
-    private void SwitchOffCloseMode()
+    private void SwitchOffEditMode()
     {
         _editMode = false;
     }

@@ -51,12 +51,12 @@ namespace FarmApp.Components.Pages.SignIn
 
             // As on sign-up, the request is paired with a 750 ms delay so the spinner shows for at
             // least that long.
-            Task<TokenModel?> singInTask = AuthenticationService.SignInAsync(_signInRequestModel);
+            Task<TokenModel?> signInTask = AuthenticationService.SignInAsync(_signInRequestModel);
             Task delayTask = Task.Delay(TimeSpan.FromMilliseconds(750));
 
-            await Task.WhenAll(singInTask, delayTask);
+            await Task.WhenAll(signInTask, delayTask);
 
-            TokenModel? signInResult = singInTask.Result;
+            TokenModel? signInResult = signInTask.Result;
             if (signInResult is not null)
             {
                 // Clear comes first so no subscription state left from an earlier session

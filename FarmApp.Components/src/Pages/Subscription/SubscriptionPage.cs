@@ -87,12 +87,12 @@ public class SubscriptionPage : ComponentBase, IDisposable
         _isLoading = true;
         StateHasChanged();
 
-        var products = SubscriptionService.GetProductsAsync(_cancellationTokenSource.Token);
+        var productsTask = SubscriptionService.GetProductsAsync(_cancellationTokenSource.Token);
         // The fixed 750 ms delay runs alongside the product request so the loader shows for at
         // least that long; cancelling the token on dispose makes WhenAll throw instead of updating
         // a gone page.
-        await Task.WhenAll(products, Task.Delay(TimeSpan.FromMilliseconds(750), _cancellationTokenSource.Token));
-        _products = await products;
+        await Task.WhenAll(productsTask, Task.Delay(TimeSpan.FromMilliseconds(750), _cancellationTokenSource.Token));
+        _products = await productsTask;
         
         // The cached subscription state is cleared before the check so the model below reflects
         // the server after a purchase or cancellation, not a stale value.

@@ -74,14 +74,14 @@ public class TypePasswordPage : ComponentBase
         // Both tasks start before the await, so the delay runs alongside the request. The wait is
         // the longer of the two: a 200 ms reply shows the spinner for 750 ms, and a 1200 ms reply
         // for 1200 ms.
-        var timeTask = Task.Delay(TimeSpan.FromMilliseconds(750));
-        await Task.WhenAll(forgotTask, timeTask);
+        var delayTask = Task.Delay(TimeSpan.FromMilliseconds(750));
+        await Task.WhenAll(forgotTask, delayTask);
 
         // Result returns at once here because WhenAll has already completed forgotTask.
-        var passwordResponse = forgotTask.Result;
+        var forgotPasswordResponse = forgotTask.Result;
         
         // On success _isLoading is left true, since the page is navigating away.
-        if (passwordResponse != null)
+        if (forgotPasswordResponse != null)
         {
             // Keys are the parameter names handed to reset-password. Renaming one here changes
             // what that page receives. The typed passwords are carried forward, not sent in this
@@ -89,9 +89,9 @@ public class TypePasswordPage : ComponentBase
             NavigationService.NavigateTo("reset-password", new Dictionary<string, object>()
             {
                 {nameof(PhoneNumber), PhoneNumber},
-                {"Ttl", passwordResponse.Ttl},
-                {"NowDate", passwordResponse.CurrentTime},
-                {"LastSentDate", passwordResponse.CodeSentTime},
+                {"Ttl", forgotPasswordResponse.Ttl},
+                {"NowDate", forgotPasswordResponse.CurrentTime},
+                {"LastSentDate", forgotPasswordResponse.CodeSentTime},
                 {"Password", _password},
                 {"ConfirmPassword", _confirmPassword},
             });

@@ -75,7 +75,7 @@ public class SubscriptionProductComponent : ComponentBase, IDisposable
     }
 
 
-    private string GetStatus()
+    private string GetStatusColor()
     {
         // Only the product matching the current subscription gets a colour class; others render
         // uncoloured.
@@ -104,7 +104,7 @@ public class SubscriptionProductComponent : ComponentBase, IDisposable
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenElement(0, "div");
-        builder.AddAttribute(1, "class", "subscription-item " + GetStatus());
+        builder.AddAttribute(1, "class", "subscription-item " + GetStatusColor());
 
         builder.OpenElement(2, "div");
         builder.AddAttribute(3, "class", "subscription-details");
