@@ -49,9 +49,7 @@ public partial class ConfirmPhoneNumberPage : ComponentBase, IDisposable
     
     protected override async Task OnParametersSetAsync()
     {
-        var timeSlice = NowDate - LastSentDate;
-        
-        var difference = (int) timeSlice.TotalSeconds;
+        var difference = (int) (NowDate - LastSentDate).TotalSeconds;
         
         // These are the seconds left before a resend. For example, Ttl 2 with 30 seconds since the
         // last send gives 120 - 30 = 90.

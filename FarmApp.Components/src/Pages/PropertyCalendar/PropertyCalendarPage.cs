@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Authorization;
 using FarmApp.Components.Attributes;
 using FarmApp.Components.Pages.PropertyCalendar.Calendar;
@@ -23,9 +22,9 @@ namespace FarmApp.Components.Pages.PropertyCalendar
         __builder.OpenComponent<Pages.PropertyCalendar.Calendar.CalendarComponent>(4);
         // The property is looked up again on every render. An unknown id gives the calendar an
         // empty model instead of null.
-        __builder.AddComponentParameter(5, "PropertyPreview", RuntimeHelpers.TypeCheck<FarmApp.ViewModels.Properties.PropertyPreviewModel>(StateService.GetPropertyPreview(PropertyId) ?? new FarmApp.ViewModels.Properties.PropertyPreviewModel()));
-        __builder.AddComponentParameter(6, "PropertyId", RuntimeHelpers.TypeCheck<System.String>(PropertyId));
-        __builder.AddComponentParameter(7, "Date", RuntimeHelpers.TypeCheck<System.DateTime>(Date));
+        __builder.AddComponentParameter(5, "PropertyPreview", StateService.GetPropertyPreview(PropertyId) ?? new FarmApp.ViewModels.Properties.PropertyPreviewModel());
+        __builder.AddComponentParameter(6, "PropertyId", PropertyId);
+        __builder.AddComponentParameter(7, "Date", Date);
         __builder.CloseComponent();
         __builder.CloseElement();
         __builder.AddMarkupContent(8, "\n\n");

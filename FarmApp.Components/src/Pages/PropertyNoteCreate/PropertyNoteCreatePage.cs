@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Authorization;
 using FarmApp.Components.Attributes;
 using FarmApp.Components.Components.Header;
@@ -44,11 +43,11 @@ namespace FarmApp.Components.Pages.PropertyNoteCreate
         __builder.AddComponentParameter(14, "Label", "Назва");
         __builder.AddComponentParameter(15, "Type", "text");
         // Inputs are read-only unless editing, so read mode cannot alter the note.
-        __builder.AddComponentParameter(16, "ReadOnly", RuntimeHelpers.TypeCheck<System.Boolean>(!_editMode));
-        __builder.AddComponentParameter(17, "Value", RuntimeHelpers.TypeCheck<System.String>(_propertyNote.Header));
+        __builder.AddComponentParameter(16, "ReadOnly", !_editMode);
+        __builder.AddComponentParameter(17, "Value", _propertyNote.Header);
         // Typing writes straight into _propertyNote.Header, which is the value the create and
         // update calls send.
-        __builder.AddComponentParameter(18, "ValueChanged", RuntimeHelpers.TypeCheck<EventCallback<System.String>>(EventCallback.Factory.Create<string>(this, RuntimeHelpers.CreateInferredEventCallback(this, __value => _propertyNote.Header = __value, _propertyNote.Header))));
+        __builder.AddComponentParameter(18, "ValueChanged", EventCallback.Factory.Create<string>(this, __value => _propertyNote.Header = __value));
         __builder.CloseComponent();
         __builder.CloseElement();
         __builder.AddMarkupContent(19, "\n        ");
@@ -60,9 +59,9 @@ namespace FarmApp.Components.Pages.PropertyNoteCreate
         __builder.AddAttribute(23, "b-kg7mx5qzei");
         __builder.OpenComponent<Components.TextArea.TextAreaComponent>(24);
         __builder.AddComponentParameter(25, "Label", "Замітка");
-        __builder.AddComponentParameter(26, "ReadOnly", RuntimeHelpers.TypeCheck<System.Boolean>(!_editMode));
-        __builder.AddComponentParameter(27, "Value", RuntimeHelpers.TypeCheck<System.String>(_propertyNote.Text));
-        __builder.AddComponentParameter(28, "ValueChanged", RuntimeHelpers.TypeCheck<EventCallback<System.String>>(EventCallback.Factory.Create<string>(this, RuntimeHelpers.CreateInferredEventCallback(this, __value => _propertyNote.Text = __value, _propertyNote.Text))));
+        __builder.AddComponentParameter(26, "ReadOnly", !_editMode);
+        __builder.AddComponentParameter(27, "Value", _propertyNote.Text);
+        __builder.AddComponentParameter(28, "ValueChanged", EventCallback.Factory.Create<string>(this, __value => _propertyNote.Text = __value));
         __builder.CloseComponent();
         __builder.CloseElement();
         __builder.CloseElement();

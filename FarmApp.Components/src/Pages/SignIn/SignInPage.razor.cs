@@ -56,8 +56,7 @@ namespace FarmApp.Components.Pages.SignIn
 
             await Task.WhenAll(signInTask, delayTask);
 
-            TokenModel? signInResult = signInTask.Result;
-            if (signInResult is not null)
+            if (signInTask.Result is not null)
             {
                 // Clear comes first so no subscription state left from an earlier session
                 // survives; the check is awaited so the main page opens with the fresh state and

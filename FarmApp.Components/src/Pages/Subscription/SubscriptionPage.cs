@@ -215,8 +215,8 @@ public class SubscriptionPage : ComponentBase, IDisposable
                     builder.AddComponentParameter(25, "Product", product);
                     builder.AddComponentParameter(26, "Subscription", _subscriptionModel);
                     builder.AddComponentParameter(27, "OnBuyClicked", EventCallback.Factory.Create<ProductModel>(this, OnSubscribeClickedAsync));
-                    builder.AddComponentParameter(28, "OnCancelClicked", EventCallback.Factory.Create(this, new Func<Task>(OnCancelAsync)));
-                    builder.AddComponentParameter(29, "OnUpdate", EventCallback.Factory.Create(this, new Func<Task>(UpdateAsync)));
+                    builder.AddComponentParameter(28, "OnCancelClicked", EventCallback.Factory.Create(this, OnCancelAsync));
+                    builder.AddComponentParameter(29, "OnUpdate", EventCallback.Factory.Create(this, UpdateAsync));
                     // Keying by product keeps each child, and its running countdown, tied to the
                     // same product across re-renders.
                     builder.SetKey(product);

@@ -37,8 +37,7 @@ public class SubscriptionProductComponent : ComponentBase, IDisposable
                 // Uses server-provided current time, so the remaining time does not depend on the
                 // device clock. Example: lifetime 600, 120 seconds passed, counter starts at 481
                 // and the first tick shows 480.
-                var span = (Subscription.CurrentTime - Subscription.Created);
-                var passedSeconds = (int) span.TotalSeconds;
+                var passedSeconds = (int) (Subscription.CurrentTime - Subscription.Created).TotalSeconds;
                 _secondsCounter = Subscription.LinkLifetime.Value - passedSeconds + 1;
                 StateHasChanged();
                 // This awaits the whole countdown, so initialisation does not finish until the
