@@ -9,8 +9,8 @@ namespace FarmApp;
 public static class FarmAppServiceCollectionExtensions
 {
     // One set per browser circuit.
-    public static IServiceCollection AddFarmApp(this IServiceCollection services, Func<IServiceProvider, HttpClient> httpClient) => services
-        .AddScoped(httpClient)
+    public static IServiceCollection AddFarmApp(this IServiceCollection services, Func<IServiceProvider, HttpClient> createHttpClient) => services
+        .AddScoped(createHttpClient)
         .AddScoped<IHttpService, HttpService>()
         .AddScoped<AuthStateProvider>()
         .AddScoped<IAuthenticationService, AuthenticationService>()

@@ -12,7 +12,7 @@ namespace FarmApp.Tests;
 public class StubApi(string data) : WebApplicationFactory<FarmApi::Program>, ILoggerProvider, ILogger
 {
     private readonly ConcurrentQueue<string> _log = new();
-    private readonly string _data = Path.GetTempFileName();
+    private readonly string _dataPath = Path.GetTempFileName();
 
     public FarmApi::Store Store => Services.GetRequiredService<FarmApi::Store>();
 
@@ -23,8 +23,8 @@ public class StubApi(string data) : WebApplicationFactory<FarmApi::Program>, ILo
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
-        File.WriteAllText(_data, data);
-        builder.UseSetting("data", _data).ConfigureLogging(l => l.AddProvider(this));
+        File.WriteAllText(_dataPath, data);
+        builder.UseSetting("data", _dataPath).ConfigureLogging(l => l.AddProvider(this));
     }
 
     ILogger ILoggerProvider.CreateLogger(string categoryName) => this;
