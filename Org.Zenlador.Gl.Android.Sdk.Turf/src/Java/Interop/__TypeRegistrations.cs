@@ -17,8 +17,8 @@ namespace Java.Interop {
 					"com/mapbox/turf",
 				},
 				new Converter<string, Type?>[] {
-					lookup___com_mapbox_turf_models_package,
-					lookup___com_mapbox_turf_package,
+					lookup_com_mapbox_turf_models_package,
+					lookup_com_mapbox_turf_package,
 				});
 		}
 		/// <summary>
@@ -35,24 +35,24 @@ namespace Java.Interop {
 				: Type.GetType (managedType);
 		}
 
-		static Type? lookup___com_mapbox_turf_models_package (string klass)
+		static Type? lookup_com_mapbox_turf_models_package (string klass)
 		{
 			// Filled only on first lookup. Entries read "java/name:Managed.Name", and '/' in the
 			// managed part marks a nested type, as with Builder.
-			if (package___com_mapbox_turf_models_mappings == null) {
-				package___com_mapbox_turf_models_mappings = new[] {
+			if (package_com_mapbox_turf_models_mappings == null) {
+				package_com_mapbox_turf_models_mappings = new[] {
 					"com/mapbox/turf/models/LineIntersectsResult:Mapbox.Turf.Models.LineIntersectsResult",
 					"com/mapbox/turf/models/LineIntersectsResult$Builder:Mapbox.Turf.Models.LineIntersectsResult/Builder",
 				};
 			}
-			return Lookup (package___com_mapbox_turf_models_mappings, klass);
+			return Lookup (package_com_mapbox_turf_models_mappings, klass);
 		}
-		static string[]? package___com_mapbox_turf_models_mappings;
+		static string[]? package_com_mapbox_turf_models_mappings;
 
-		static Type? lookup___com_mapbox_turf_package (string klass)
+		static Type? lookup_com_mapbox_turf_package (string klass)
 		{
-			if (package___com_mapbox_turf_mappings == null) {
-				package___com_mapbox_turf_mappings = new[] {
+			if (package_com_mapbox_turf_mappings == null) {
+				package_com_mapbox_turf_mappings = new[] {
 					"com/mapbox/turf/TurfAssertions:Mapbox.Turf.TurfAssertions",
 					"com/mapbox/turf/TurfClassification:Mapbox.Turf.TurfClassification",
 					"com/mapbox/turf/TurfConstants:Mapbox.Turf.TurfConstants",
@@ -65,8 +65,8 @@ namespace Java.Interop {
 					"com/mapbox/turf/TurfTransformation:Mapbox.Turf.TurfTransformation",
 				};
 			}
-			return Lookup (package___com_mapbox_turf_mappings, klass);
+			return Lookup (package_com_mapbox_turf_mappings, klass);
 		}
-		static string[]? package___com_mapbox_turf_mappings;
+		static string[]? package_com_mapbox_turf_mappings;
 	}
 }

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Diagnostics;
 using Android.Runtime;
 using Java.Interop;
-using G = Android.Runtime;
 using Mapbox.Geojson;
 using GoogleGson;
 
@@ -19,7 +17,7 @@ namespace Mapbox.Turf
 		/// This is the JNI class handle taken from the shared peer-members descriptor. It hides the
 		/// base class's value so that this type reports its own Java class.
 		/// </summary>
-		internal static new nint class_ref {
+		internal static new IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}
@@ -219,10 +217,10 @@ namespace Mapbox.Turf
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (geoJson == null ? IntPtr.Zero : ((global::Java.Lang.Object) geoJson).Handle);
-				var __rm = _members.StaticMethods.InvokeObjectMethod ("bbox.(Lcom/mapbox/geojson/GeoJson;)[D", __args);
 				// The IGeoJson parameter is cast to Java.Lang.Object to get its handle, so any
 				// implementation passed in must be a Java-backed peer or the cast throws.
+				__args [0] = new JniArgumentValue (geoJson == null ? IntPtr.Zero : ((global::Java.Lang.Object) geoJson).Handle);
+				var __rm = _members.StaticMethods.InvokeObjectMethod ("bbox.(Lcom/mapbox/geojson/GeoJson;)[D", __args);
 				return (double[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (double));
 			} finally {
 				global::System.GC.KeepAlive (geoJson);
