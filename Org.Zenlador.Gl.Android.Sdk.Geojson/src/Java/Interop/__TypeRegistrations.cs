@@ -46,8 +46,8 @@ namespace Java.Interop {
 				return null;
 			}
 
-			// Nested types use '/' in the managed names, as in the GeoJsonAdapterFactoryIml entry,
-			// so each string must stay in the form Type.GetType can resolve.
+			// Nested types use '/' in the managed names, as in the GeoJsonAdapterFactoryIml entry;
+			// Type.GetType resolves only '+' there, so such an entry gives null.
 			return Type.GetType (managedType);
 		}
 

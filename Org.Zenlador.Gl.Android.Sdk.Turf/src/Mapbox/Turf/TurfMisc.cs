@@ -41,8 +41,6 @@ namespace Mapbox.Turf
 		[global::Android.Runtime.Register ("lineSlice", "(Lcom/mapbox/geojson/Point;Lcom/mapbox/geojson/Point;Lcom/mapbox/geojson/Feature;)Lcom/mapbox/geojson/LineString;", "")]
 		public static unsafe global::Mapbox.Geojson.LineString LineSlice (global::Mapbox.Geojson.Point startPt, global::Mapbox.Geojson.Point stopPt, global::Mapbox.Geojson.Feature line)
 		{
-			// Same pattern as the coordinate calls: argument slots must match the signature order
-			// exactly.
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue ((startPt == null) ? IntPtr.Zero : ((global::Java.Lang.Object) startPt).Handle);
@@ -137,7 +135,7 @@ namespace Mapbox.Turf
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("nearestPointOnLine.(Lcom/mapbox/geojson/Point;Ljava/util/List;)Lcom/mapbox/geojson/Feature;", __args);
 				return global::Java.Lang.Object.GetObject<global::Mapbox.Geojson.Feature> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				// Both converted handles are deleted here, while the managed inputs are only kept
+				// The converted list handle is deleted here, while the managed inputs are only kept
 				// alive.
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_coords);
 				global::System.GC.KeepAlive (pt);

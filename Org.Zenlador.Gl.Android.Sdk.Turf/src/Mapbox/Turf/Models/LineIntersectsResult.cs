@@ -187,8 +187,8 @@ namespace Mapbox.Turf.Models {
 #pragma warning restore 0169
 
 		/// <summary>
-		/// Returns a new builder wrapper; changes made through it reach this result only via Build,
-		/// which yields a separate instance.
+		/// Returns a new builder wrapper; changes made through it leave this result as it is, and
+		/// Build yields a separate instance.
 		/// </summary>
 		[Register ("toBuilder", "()Lcom/mapbox/turf/models/LineIntersectsResult$Builder;", "GetToBuilderHandler")]
 		public virtual unsafe global::Mapbox.Turf.Models.LineIntersectsResult.Builder ToBuilder ()

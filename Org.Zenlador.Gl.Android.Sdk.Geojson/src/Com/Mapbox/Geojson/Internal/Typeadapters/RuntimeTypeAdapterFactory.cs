@@ -142,7 +142,7 @@ namespace Com.Mapbox.Geojson.Internal.Typeadapters {
 			try {
 				var __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (type == null ? IntPtr.Zero : ((global::Java.Lang.Object) type).Handle);
-				// Each Register call returns the factory, so a caller can chain several subtype
+				// Each RegisterSubtype call returns the factory, so a caller can chain several subtype
 				// registrations.
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.Internal.Typeadapters.RuntimeTypeAdapterFactory> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -166,8 +166,8 @@ namespace Com.Mapbox.Geojson.Internal.Typeadapters {
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Mapbox.Geojson.Internal.Typeadapters.RuntimeTypeAdapterFactory> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				// Freed before KeepAlive, because only the label's local reference was created by
-				// this method.
+				// Only the label's local reference was created by this method, so only it is
+				// freed.
 				JNIEnv.DeleteLocalRef (native_label);
 				global::System.GC.KeepAlive (type);
 			}
